@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data.Common;
 using System.IO;
+using eStore.Business;
 using eStore.Data;
 using Xunit;
 
@@ -29,6 +30,37 @@ namespace eStore.Tests
                 command.CommandText = schema;
                 command.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Saves a visible product through eStoreDB.Save and returns it with its new Guid.
+        /// </summary>
+        protected static ud_eStoreProduct AddProduct(Guid storeGuid, string name, int categoryID, decimal price, Action<ud_eStoreProduct> set = null)
+        {
+            ud_eStoreProduct product = new ud_eStoreProduct
+            {
+                StoreGuid = storeGuid,
+                Name = name,
+                Abstract = name,
+                Description = name,
+                CategoryID = categoryID,
+                Price = price,
+                IsVisible = true,
+                LastModified = DateTime.UtcNow
+            };
+            if (set != null) set(product);
+            Assert.True(new eStoreDB().Save(product));
+            return product;
+        }
+
+        /// <summary>
+        /// Adds a category shown in the menu through eStoreDB.InserteStoreCategory and returns its id.
+        /// </summary>
+        protected static int AddCategory(int moduleID, string name, int parentID, int orderNumber = 0, bool showInMenu = true)
+        {
+            ud_eStoreCategory category = new ud_eStoreCategory { ModuleID = moduleID, Name = name, ParentID = parentID, OrderNumber = orderNumber, ShowInMenu = showInMenu };
+            new eStoreDB().InserteStoreCategory(category);
+            return category.CategoryID;
         }
     }
 }
