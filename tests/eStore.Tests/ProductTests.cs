@@ -15,11 +15,6 @@ namespace eStore.Tests
             return products.Select(p => p.Name);
         }
 
-        private static void SameNames(IEnumerable<string> expected, IEnumerable<ud_eStoreProduct> products)
-        {
-            Assert.Equal(expected.OrderBy(n => n), Names(products).OrderBy(n => n));
-        }
-
         [Fact]
         public void ProductIsSavedChangedReadAndRemoved()
         {

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Common;
 using System.IO;
+using System.Linq;
 using eStore.Business;
 using eStore.Data;
 using Xunit;
@@ -30,6 +32,14 @@ namespace eStore.Tests
                 command.CommandText = schema;
                 command.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// The products' names are those expected, in any order.
+        /// </summary>
+        protected static void SameNames(IEnumerable<string> expected, IEnumerable<ud_eStoreProduct> products)
+        {
+            Assert.Equal(expected.OrderBy(n => n), products.Select(p => p.Name).OrderBy(n => n));
         }
 
         /// <summary>
