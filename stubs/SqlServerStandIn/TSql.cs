@@ -13,7 +13,7 @@ namespace SqlServerStandIn
         private static readonly Regex KeyIdentity = new Regex(@"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+NOT\s+NULL\s+PRIMARY\s+KEY", RegexOptions.IgnoreCase);
         private static readonly Regex CreateTable = new Regex(@"CREATE\s+TABLE\s+(\[?\w+\]?)\s*\((.*?)\)\s*;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex OtherIdentity = new Regex(@"(\[?\w+\]?)\s+int\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+NOT\s+NULL", RegexOptions.IgnoreCase);
-        private static readonly Regex Convert = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex ConvertCall = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex SelectTop = new Regex(@"\bSELECT\s+TOP\s*\(", RegexOptions.IgnoreCase);
 
         public static string ToSqlite(string sql)
@@ -54,7 +54,7 @@ namespace SqlServerStandIn
         private static string ConvertToCast(string sql)
         {
             Match m;
-            while ((m = Convert.Match(sql)).Success)
+            while ((m = ConvertCall.Match(sql)).Success)
             {
                 int open = m.Index + m.Length - 1;
                 int close = MatchingParenthesis(sql, open);
