@@ -1044,7 +1044,7 @@ namespace eStore.Business
             // orders at a page size of 10 give 2 + 1 = 3 pages. A page size of 0 reports 1 page,
             // and Take(0) then returns nothing.
             totalPages = pageSize == 0 ? 1 : q.Count() / pageSize;
-            if (pageSize != 0 && q.Count() % pageSize != 0 && q.Count() > pageSize)
+            if (pageSize != 0 && q.Count() % pageSize != 0)
             {
                 totalPages = totalPages + 1;
             }

@@ -68,7 +68,7 @@ CREATE TABLE [dbo].[ud_eStoreProduct] (
 	[Guid] uniqueidentifier NOT NULL PRIMARY KEY,
 	[StoreGuid] uniqueidentifier NOT NULL,
 	[Name] nvarchar(255) NOT NULL,
-	[Abstract] nvarchar(max) NULL,
+	[Abstract] nvarchar(max) NOT NULL,
 	[Description] nvarchar(max) NULL,
 	[Url] nvarchar(255) NULL,
 	[Price] decimal(15,4) NOT NULL,

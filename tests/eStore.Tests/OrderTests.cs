@@ -69,6 +69,8 @@ namespace eStore.Tests
             Assert.Equal(new[] { "Khách 20", "Khách 21", "Khách 22", "Khách 23", "Khách 24" }, store.GetOrder(10, storeGuid, out pages, 3).Select(o => o.CustomerFirstName));
             store.GetOrder(5, storeGuid, out pages, 1);
             Assert.Equal(5, pages);
+            Assert.Equal(25, store.GetOrder(30, storeGuid, out pages, 1).Count);
+            Assert.Equal(1, pages);
             Assert.Empty(store.GetOrder(0, storeGuid, out pages, 1));
             Assert.Equal(1, pages);
         }

@@ -19,7 +19,7 @@ namespace eStore.Tests
         public void ProductIsSavedChangedReadAndRemoved()
         {
             eStoreDB store = new eStoreDB();
-            ud_eStoreProduct product = new ud_eStoreProduct { StoreGuid = storeGuid, Name = "Áo sơ mi", Price = 250000, CategoryID = 1, IsVisible = true, LastModified = DateTime.UtcNow };
+            ud_eStoreProduct product = new ud_eStoreProduct { StoreGuid = storeGuid, Name = "Áo sơ mi", Abstract = "Áo sơ mi", Price = 250000, CategoryID = 1, IsVisible = true, LastModified = DateTime.UtcNow };
             Assert.True(store.Save(product));
             Assert.NotEqual(Guid.Empty, product.Guid);
             Assert.Equal(string.Empty, new eStoreDB().ProductGetOne(product.Guid).CategoriesID);

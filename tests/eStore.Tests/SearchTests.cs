@@ -57,6 +57,9 @@ namespace eStore.Tests
             SameNames(new[] { "Quần jean" }, store.SearcheStoreProduct("duong may", -1, null, 0, -1, out total));
             Assert.Equal(2, store.SearcheStoreProduct("", -1, "", 0, -1, out total).Count);
             Assert.Equal("Ao so mi dep, Dong Da", ud_Utilities.Utilities.ConvertToUnsign("Áo sơ mi đẹp, Đống Đa"));
+
+            Assert.False(store.Save(new ud_eStoreProduct { StoreGuid = storeGuid, Name = "Áo không tóm tắt", Price = 1, IsVisible = true, LastModified = DateTime.UtcNow }));
+            SameNames(new[] { "Áo sơ mi trắng" }, new eStoreDB().SearcheStoreProduct("ao so mi", -1, null, 0, -1, out total));
         }
 
         [Fact]
