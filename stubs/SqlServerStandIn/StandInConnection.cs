@@ -1,7 +1,8 @@
 // Stand-in for a SQL Server connection: opens the SQLite database file that the connection
 // string's Data Source names, with Guids stored as text so that a Guid cast to text in a query
 // equals Guid.ToString(). It reports a SQL Server 2008 version, which LINQ to SQL reads to pick
-// the SQL it writes.
+// the SQL it writes. Before the first connection opens, it registers the collation and the LIKE
+// that compare text as SQL Server does.
 using System.Data;
 using System.Data.Common;
 using Mono.Data.Sqlite;
@@ -12,6 +13,12 @@ namespace SqlServerStandIn
     {
         private readonly SqliteConnection inner = new SqliteConnection();
         private string connectionString = string.Empty;
+
+        static StandInConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(IgnoreCaseCollation));
+            SqliteFunction.RegisterFunction(typeof(IgnoreCaseLike));
+        }
 
         internal SqliteConnection Inner
         {

@@ -14,6 +14,8 @@ namespace SqlServerStandIn
         private static readonly Regex CreateTable = new Regex(@"CREATE\s+TABLE\s+(\[?\w+\]?)\s*\((.*?)\)\s*;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex OtherIdentity = new Regex(@"(\[?\w+\]?)\s+int\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+NOT\s+NULL", RegexOptions.IgnoreCase);
         private static readonly Regex ConvertCall = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex TextColumn = new Regex(@"(?<![\[\w])(n?varchar|n?char|n?text|uniqueidentifier)(\s*\(\s*\d+\s*\))?(?![\w\]])", RegexOptions.IgnoreCase);
+        private static readonly Regex ReplaceCall = new Regex(@"\bREPLACE\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex SelectTop = new Regex(@"\bSELECT\s+TOP\s*\(", RegexOptions.IgnoreCase);
 
         public static string ToSqlite(string sql)
@@ -24,9 +26,11 @@ namespace SqlServerStandIn
             // command, with only a blank line between them.
             sql = StatementBreak.Replace(sql, ";\n");
             sql = KeyIdentity.Replace(sql, "INTEGER PRIMARY KEY AUTOINCREMENT");
+            sql = CreateTable.Replace(sql, table => TextColumn.Replace(table.Value, "$0 COLLATE " + IgnoreCaseCollation.Name));
             sql = CreateTable.Replace(sql, IdentityTrigger);
             sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = ConvertToCast(sql);
+            sql = CollateReplace(sql);
             return TopToLimit(sql);
         }
 
@@ -64,6 +68,23 @@ namespace SqlServerStandIn
                 if (length >= 0) type = type.Substring(0, length).Trim();
                 string expression = sql.Substring(comma + 1, close - comma - 1).Trim();
                 sql = sql.Substring(0, m.Index) + "CAST(" + expression + " AS " + type + ")" + sql.Substring(close + 1);
+            }
+            return sql;
+        }
+
+        /// <summary>
+        /// REPLACE(text, from, to) keeps the collation of its text in SQL Server, where SQLite
+        /// gives the result none and would compare it byte by byte.
+        /// </summary>
+        private static string CollateReplace(string sql)
+        {
+            Match m;
+            int start = 0;
+            while ((m = ReplaceCall.Match(sql, start)).Success)
+            {
+                int close = MatchingParenthesis(sql, m.Index + m.Length - 1);
+                sql = sql.Insert(close + 1, " COLLATE " + IgnoreCaseCollation.Name);
+                start = m.Index + m.Length;
             }
             return sql;
         }

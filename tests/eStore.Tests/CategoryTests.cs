@@ -101,7 +101,7 @@ namespace eStore.Tests
             eStoreDB store = new eStoreDB();
             Assert.Equal(new[] { child }, store.GeteStoreParentCategoryByCatID(root).Select(c => c.CategoryID));
             Assert.Equal(new[] { child }, store.GetSubCategoryID(root).Select(c => c.CategoryID));
-            Assert.Equal(new[] { "Áo", "Ấm chén", "Bút", "Thời trang" }.OrderBy(n => n), store.GetAlleStoreCategory().Select(c => c.Name).OrderBy(n => n));
+            Assert.Equal(new[] { "Ấm chén", "Áo", "Bút", "Thời trang" }, store.GetAlleStoreCategory().Select(c => c.Name));
             Assert.Equal(3, store.GetAllCategoryByModuleId(1).Count);
             int total;
             Assert.Equal(3, store.GeteStoreProductCategoriesTab(out total).Count);

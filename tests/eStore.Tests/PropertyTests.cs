@@ -111,7 +111,7 @@ namespace eStore.Tests
         }
 
         [Fact]
-        public void ValueLookupsIgnoreSpacesAndDuplicatesIgnoreCaseAndPunctuation()
+        public void ValueLookupsIgnoreSpacesAndCaseAndDuplicatesAlsoPunctuation()
         {
             Guid size = Guid.NewGuid();
             Guid name = Guid.NewGuid();
@@ -122,7 +122,7 @@ namespace eStore.Tests
             values.Create(1, Guid.NewGuid(), name, "Men's Shirt");
             values.Create(1, Guid.NewGuid(), name, "Women shirt");
 
-            Assert.Equal(new[] { "10 kg" }, values.GetAllByValue(size, "10kg").Select(v => v.PropertyValue));
+            Assert.Equal(2, values.GetAllByValue(size, "10KG").Count);
             Assert.Equal(2, values.GetAllValueByPropertyGuid(size).Count);
             Assert.Equal(3, values.GetAllByPropertyGuid(size).Count);
             Assert.Equal(new[] { "Men's Shirt" }, values.GetAllByValueDuplicate(name, "men shirt").Select(v => v.PropertyValue));
