@@ -110,11 +110,10 @@ namespace eStore.Business
 
         private bool Create()
         {
-            // The Guid is assigned before the insert, so a later Save takes the Update path.
-            this.itemGuid = Guid.NewGuid();
+            Guid newGuid = Guid.NewGuid();
 
             int rowsAffected = eStore.Data.DBCartProduct.Add(
-			    itemGuid,
+			    newGuid,
                 cartGuid,
                 productGuid,
                 taxClassGuid,
@@ -123,6 +122,9 @@ namespace eStore.Business
                 quantity,
                 tax,
                 isDonation);
+
+            // The Guid is kept only once the insert is stored, so a later Save takes the Update path.
+            if (rowsAffected > 0) { this.itemGuid = newGuid; }
 
             // True only if the insert reports at least one affected row.
             return (rowsAffected > 0);

@@ -102,6 +102,7 @@ namespace eStore.Business
             bool ret = false;
 
             ud_eStoreProperty prop = this.GetOne(itemGuid);
+            if (prop == null) { return ret; }
             prop.OrderNumber = prop.OrderNumber + 1;
 
             try
@@ -121,6 +122,7 @@ namespace eStore.Business
             bool ret = false;
 
             ud_eStoreProperty prop = this.GetOne(itemGuid);
+            if (prop == null) { return ret; }
             // OrderNumber never drops below 0. At 0 nothing changes, but the result is still true
             // if the submit succeeds.
             if (prop.OrderNumber > 0)
@@ -146,6 +148,7 @@ namespace eStore.Business
             bool ret = false;
 
             ud_eStoreProperty prop = this.GetOne(itemGuid);
+            if (prop == null) { return ret; }
 
             db.ud_eStoreProperties.DeleteOnSubmit(prop);
             try

@@ -108,6 +108,7 @@ namespace eStore.Business
             bool rowsAffected = false;
 
             ud_eStorePropertyValue item = GetOne(itemGuid);
+            if (item == null) { return rowsAffected; }
             db.ud_eStorePropertyValues.DeleteOnSubmit(item);
 
             // A failed submit is swallowed, and the caller only learns of it through the false

@@ -120,16 +120,15 @@ namespace eStore.Business
         #region Persistance
 
 		/// <summary>
-		/// A fresh Guid is assigned before insert, so later Save calls on this instance update
+		/// A fresh Guid is kept once the insert is stored, so later Save calls on this instance update
 		/// instead of inserting again.
 		/// </summary>
 		private bool Create()
 		{
 			Guid newGuid = Guid.NewGuid();
-			itemGuid = newGuid;
 
             int newItemID = eStore.Data.DBOrderProduct.Add(
-				itemGuid,
+				newGuid,
 				orderGuid,
 				productGuid,
 				taxClassGuid,
@@ -137,6 +136,8 @@ namespace eStore.Business
 				addedToCart,
 				quantity
 				);
+
+			if (newItemID > 0) { itemGuid = newGuid; }
 
 			// Success is judged by the data layer returning a positive id, not by the Guid.
 			return (newItemID > 0);
@@ -208,8 +209,7 @@ namespace eStore.Business
                     orderProduct.productGuid = new Guid(reader["ProductGuid"].ToString());
                     orderProduct.taxClassGuid = new Guid(reader["TaxClassGuid"].ToString());
                     orderProduct.productPrice = Convert.ToDecimal(reader["ProductPrice"], CultureInfo.InvariantCulture);
-                    // AddedToCart is not read here, so lines loaded by order keep
-                    // DateTime.MinValue, and saving them writes that value back.
+                    orderProduct.addedToCart = Convert.ToDateTime(reader["AddedToCart"]);
                     orderProduct.quantity = Convert.ToInt32(reader["Quantity"]);
                     // Name is filled only by list loading; the single-item load leaves it empty.
                     orderProduct.name = reader["Name"].ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Linq.SqlClient;
 using System.Linq;
 
 namespace eStore.Business
@@ -308,7 +309,7 @@ namespace eStore.Business
 
             try
             {
-                ud_eStoreProduct product = GeteStoreProductByProductGuid(productGuid);
+                ud_eStoreProduct product = ProductGetOne(productGuid);
                 db.ud_eStoreProducts.DeleteOnSubmit(product);
                 db.SubmitChanges();
                 rtn = true;
@@ -503,13 +504,12 @@ namespace eStore.Business
             }
             else
             {
-                // Joins every category row without an id link, so a product can appear once per
-                // matching category row. totalRecords counts those duplicates.
+                // The product's own category row must have categoryID as its parent.
                 var products = (from p in db.ud_eStoreProducts
                                 from k in db.ud_eStoreCategories
                                 where p.StoreGuid.Equals(storeGuid) &&
                                        (p.Name.Contains(keySearch) || p.Description.Contains(keySearch) || string.IsNullOrEmpty(keySearch)) &&
-                                       p.CategoryID.Equals(subCategoryID) && (k.ParentID.Equals(categoryID) || categoryID.Equals(-1)) &&
+                                       p.CategoryID.Equals(subCategoryID) && p.CategoryID.Equals(k.CategoryID) && (k.ParentID.Equals(categoryID) || categoryID.Equals(-1)) &&
                                        ((p.IsDonation.Equals(isDonation) && isSpecial.Equals(false)) ||
                                         (p.IsSpecial.Equals(isSpecial) && isDonation.Equals(false) && searchAll.Equals(false)) ||
                                        ((p.IsSpecial.Equals(isSpecial) && p.IsDonation.Equals(isDonation)) || searchAll.Equals(true)))
@@ -634,7 +634,7 @@ namespace eStore.Business
 
                 listProducts = (from p in db.ud_eStoreProducts
                                 where
-                    (productcategory.Equals(-1) || p.CategoryID.Equals(productcategory) || p.CategoriesID.Contains(productcategory.ToString())) &&
+                    (productcategory.Equals(-1) || p.CategoryID.Equals(productcategory) || SqlMethods.Like(" " + p.CategoriesID + " ", "%[^0-9]" + productcategory + "[^0-9]%")) &&
                    (endPrice.Equals(new decimal(-1)) || (p.Price > stratPrice && p.Price < endPrice))
                    && p.IsVisible && !p.IsDeleted
                                 select p).ToList();
@@ -654,7 +654,7 @@ namespace eStore.Business
                 listProducts = (from p in db.ud_eStoreProducts
                                 from q in db.ud_eStorePropertyValues
                                 where p.Guid.Equals(q.ProductGuid) &&
-                        (productcategory.Equals(-1) || p.CategoryID.Equals(productcategory) ||  p.CategoriesID.Contains(productcategory.ToString())) &&
+                        (productcategory.Equals(-1) || p.CategoryID.Equals(productcategory) ||  SqlMethods.Like(" " + p.CategoriesID + " ", "%[^0-9]" + productcategory + "[^0-9]%")) &&
                         (string.IsNullOrEmpty(manufacture) || (q.PropertyValue.Contains(manufacture) && p.Guid.Equals(q.ProductGuid))) &&
                         (endPrice.Equals(new decimal(-1)) || (p.Price > stratPrice && p.Price < endPrice))
                         && p.IsVisible && !p.IsDeleted
@@ -698,7 +698,7 @@ namespace eStore.Business
         /// <summary>
         /// An empty Guid marks a new product, which gets a fresh Guid and is queued for insert. Any
         /// other product is saved only if this context already tracks it. Any failure is swallowed,
-        /// and the method returns false.
+        /// and the method returns false; a product that failed to insert gets an empty Guid back.
         /// </summary>
         public bool Save(ud_eStoreProduct product)
         {
@@ -722,6 +722,12 @@ namespace eStore.Business
             }
             catch
             {
+                // A failed insert leaves the context, and the product is new again.
+                if (db.GetChangeSet().Inserts.Contains(product))
+                {
+                    db.ud_eStoreProducts.DeleteOnSubmit(product);
+                    product.Guid = Guid.Empty;
+                }
             }
 
             return result;
@@ -743,6 +749,11 @@ namespace eStore.Business
             }
             catch
             {
+                // A failed insert leaves the context.
+                if (db.GetChangeSet().Inserts.Contains(category))
+                {
+                    db.ud_eStoreCategories.DeleteOnSubmit(category);
+                }
             }
 
             return result;
@@ -790,6 +801,7 @@ namespace eStore.Business
         {
             bool result = false;
             ud_eStorePoint item = PointGetOne(itemGuid);
+            if (item == null) { return result; }
             // Queues the delete before the try block, so only the submit is guarded.
             db.ud_eStorePoints.DeleteOnSubmit(item);
             try
@@ -807,6 +819,7 @@ namespace eStore.Business
         {
             bool result = false;
             ud_eStorePoint item = PointGetOne(userId);
+            if (item == null) { return result; }
             db.ud_eStorePoints.DeleteOnSubmit(item);
             try
             {
@@ -917,6 +930,7 @@ namespace eStore.Business
         {
             bool result = false;
             ud_eStorePointDiscount item = PointDiscountGetOne(itemGuid);
+            if (item == null) { return result; }
             db.ud_eStorePointDiscounts.DeleteOnSubmit(item);
             try
             {

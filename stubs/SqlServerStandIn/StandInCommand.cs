@@ -80,19 +80,19 @@ namespace SqlServerStandIn
 
         public override int ExecuteNonQuery()
         {
-            inner.CommandText = TSql.ToSqlite(commandText);
+            inner.CommandText = TSql.ToSqlite(commandText, inner.Parameters);
             return inner.ExecuteNonQuery();
         }
 
         public override object ExecuteScalar()
         {
-            inner.CommandText = TSql.ToSqlite(commandText);
+            inner.CommandText = TSql.ToSqlite(commandText, inner.Parameters);
             return inner.ExecuteScalar();
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            inner.CommandText = TSql.ToSqlite(commandText);
+            inner.CommandText = TSql.ToSqlite(commandText, inner.Parameters);
             return inner.ExecuteReader(behavior);
         }
 

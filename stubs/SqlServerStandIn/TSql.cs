@@ -2,6 +2,7 @@
 // script send into SQL that SQLite runs. Only the forms they use are rewritten.
 using System;
 using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
 
 namespace SqlServerStandIn
 {
@@ -18,7 +19,7 @@ namespace SqlServerStandIn
         private static readonly Regex ReplaceCall = new Regex(@"\bREPLACE\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex SelectTop = new Regex(@"\bSELECT\s+TOP\s*\(", RegexOptions.IgnoreCase);
 
-        public static string ToSqlite(string sql)
+        public static string ToSqlite(string sql, SqliteParameterCollection parameters)
         {
             sql = SchemaPrefix.Replace(sql, string.Empty);
             sql = MaxLength.Replace(sql, string.Empty);
@@ -31,6 +32,7 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = ConvertToCast(sql);
             sql = CollateReplace(sql);
+            sql = JoinText(sql, parameters);
             return TopToLimit(sql);
         }
 
@@ -85,6 +87,22 @@ namespace SqlServerStandIn
                 int close = MatchingParenthesis(sql, m.Index + m.Length - 1);
                 sql = sql.Insert(close + 1, " COLLATE " + IgnoreCaseCollation.Name);
                 start = m.Index + m.Length;
+            }
+            return sql;
+        }
+
+        /// <summary>
+        /// + next to a text parameter joins text in T-SQL, where SQLite would add numbers; SQLite
+        /// joins text with ||.
+        /// </summary>
+        private static string JoinText(string sql, SqliteParameterCollection parameters)
+        {
+            foreach (SqliteParameter parameter in parameters)
+            {
+                if (!(parameter.Value is string)) continue;
+                string name = Regex.Escape(parameter.ParameterName);
+                sql = Regex.Replace(sql, name + @"(?!\w)\s*\+", parameter.ParameterName + " ||");
+                sql = Regex.Replace(sql, @"\+\s*" + name + @"(?!\w)", "|| " + parameter.ParameterName);
             }
             return sql;
         }

@@ -99,6 +99,9 @@ namespace eStore.Tests
             Assert.Equal(2, lines.Count);
             Assert.Equal(new[] { "Áo sơ mi", "Quần jean" }.OrderBy(n => n), lines.Select(l => l.Name).OrderBy(n => n));
             Assert.Equal(3, lines.Single(l => l.ItemGuid == line.ItemGuid).Quantity);
+            Assert.True(lines[0].Save());
+            Assert.Equal(new OrderProduct(lines[0].ItemGuid).AddedToCart, lines[0].AddedToCart);
+            Assert.NotEqual(DateTime.MinValue, new OrderProduct(lines[0].ItemGuid).AddedToCart);
 
             Assert.True(OrderProduct.DeleteByOrder(order.OrderGuid));
             Assert.Empty(OrderProduct.GetByOrder(order.OrderGuid));

@@ -25,6 +25,8 @@ namespace eStore.Tests
 
             Assert.True(store.PointDelete(seven.Guid));
             Assert.True(store.PointDelete(8));
+            Assert.False(store.PointDelete(seven.Guid));
+            Assert.False(store.PointDelete(8));
             Assert.Equal(new[] { 9 }, new eStoreDB().PointGetAll().Select(p => p.UserID));
 
             new eStoreDB().PointDeleteByModule(42);
@@ -61,6 +63,7 @@ namespace eStore.Tests
 
             Assert.True(store.PointDiscountDelete(gold.Guid));
             Assert.Null(new eStoreDB().PointDiscountGetOne(gold.Guid));
+            Assert.False(store.PointDiscountDelete(gold.Guid));
             new eStoreDB().PointDiscountDeleteByModule(42);
             Assert.Empty(new eStoreDB().PointDiscountGetAll());
         }

@@ -43,7 +43,9 @@ namespace eStore.Tests
             Assert.Null(store.GeteStoreProductByProductGuid(deleted.Guid));
             Assert.NotNull(store.ProductGetOne(hidden.Guid));
             Assert.Null(store.ProductGetOne(Guid.NewGuid()));
-            Assert.False(store.DeleteeStoreProductByProductGuid(hidden.Guid));
+            Assert.True(store.DeleteeStoreProductByProductGuid(hidden.Guid));
+            Assert.True(store.DeleteeStoreProductByProductGuid(deleted.Guid));
+            Assert.Null(new eStoreDB().ProductGetOne(hidden.Guid));
             Assert.False(store.DeleteeStoreProductByProductGuid(Guid.NewGuid()));
         }
 

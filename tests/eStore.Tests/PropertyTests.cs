@@ -50,6 +50,11 @@ namespace eStore.Tests
             Assert.True(properties.DecreaseOrderNumber(guid));
             Assert.True(properties.DecreaseOrderNumber(guid));
             Assert.Equal(0, new DBProperty().GetOne(guid).OrderNumber);
+
+            Guid unknown = Guid.NewGuid();
+            Assert.False(properties.IncreaseOrderNumber(unknown));
+            Assert.False(properties.DecreaseOrderNumber(unknown));
+            Assert.False(properties.Delete(unknown));
         }
 
         [Fact]
@@ -101,6 +106,7 @@ namespace eStore.Tests
 
             Assert.True(values.Delete(white.Guid));
             Assert.Null(new DBPropertyValue().GetOne(white.Guid));
+            Assert.False(values.Delete(white.Guid));
             Assert.True(new DBPropertyValue().DeleteByProductGuid(otherProduct));
             Assert.Empty(new DBPropertyValue().GetAll(1));
             Assert.Empty(new DBPropertyValue().GetAll(2));

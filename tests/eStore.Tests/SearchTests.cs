@@ -28,7 +28,7 @@ namespace eStore.Tests
         }
 
         [Fact]
-        public void BackOfficeSearchBySubCategoryKeepsOneRowPerSiblingCategory()
+        public void BackOfficeSearchBySubCategoryGivesEachProductOnce()
         {
             int root = AddCategory(1, "Thời trang", 0);
             int shirts = AddCategory(1, "Áo", root);
@@ -38,8 +38,9 @@ namespace eStore.Tests
 
             int total;
             List<ud_eStoreProduct> found = new eStoreDB().GeteStoreProductByModuleID(storeGuid, "", root, shirts, false, false, true, out total);
-            SameNames(new[] { "Áo sơ mi", "Áo sơ mi" }, found);
-            Assert.Equal(2, total);
+            SameNames(new[] { "Áo sơ mi" }, found);
+            Assert.Equal(1, total);
+            Assert.Single(new eStoreDB().GeteStoreProductByModuleID(storeGuid, "", -1, shirts, false, false, true, out total));
         }
 
         [Fact]
@@ -58,8 +59,14 @@ namespace eStore.Tests
             Assert.Equal(2, store.SearcheStoreProduct("", -1, "", 0, -1, out total).Count);
             Assert.Equal("Ao so mi dep, Dong Da", ud_Utilities.Utilities.ConvertToUnsign("Áo sơ mi đẹp, Đống Đa"));
 
-            Assert.False(store.Save(new ud_eStoreProduct { StoreGuid = storeGuid, Name = "Áo không tóm tắt", Price = 1, IsVisible = true, LastModified = DateTime.UtcNow }));
-            SameNames(new[] { "Áo sơ mi trắng" }, new eStoreDB().SearcheStoreProduct("ao so mi", -1, null, 0, -1, out total));
+            ud_eStoreProduct noAbstract = new ud_eStoreProduct { StoreGuid = storeGuid, Name = "Áo không tóm tắt", Price = 1, IsVisible = true, LastModified = DateTime.UtcNow };
+            Assert.False(store.Save(noAbstract));
+            Assert.False(store.Save(new ud_eStoreCategory { ModuleID = 1 }));
+            Assert.True(store.Save(new ud_eStoreCategory { ModuleID = 1, Name = "Áo" }));
+            SameNames(new[] { "Áo sơ mi trắng" }, store.SearcheStoreProduct("ao so mi", -1, null, 0, -1, out total));
+            noAbstract.Abstract = "Áo mỏng";
+            Assert.True(store.Save(noAbstract));
+            SameNames(new[] { "Áo không tóm tắt" }, new eStoreDB().SearcheStoreProduct("khong tom tat", -1, null, 0, -1, out total));
         }
 
         [Fact]
@@ -67,11 +74,12 @@ namespace eStore.Tests
         {
             AddProduct(storeGuid, "Áo sơ mi", 1, 200000);
             AddProduct(storeGuid, "Quần jean", 2, 500000, p => p.CategoriesID = "1,2");
-            AddProduct(storeGuid, "Áo khoác", 3, 900000);
+            AddProduct(storeGuid, "Áo khoác", 3, 900000, p => p.CategoriesID = "11,21");
 
             eStoreDB store = new eStoreDB();
             int total;
             SameNames(new[] { "Quần jean", "Áo sơ mi" }, store.SearcheStoreProduct("", 1, "", 0, -1, out total));
+            SameNames(new[] { "Áo khoác" }, store.SearcheStoreProduct("", 21, "", 0, -1, out total));
             SameNames(new[] { "Quần jean", "Áo sơ mi" }, store.SearcheStoreProduct("", -1, "", 100000, 600000, out total));
             SameNames(new[] { "Quần jean" }, store.SearcheStoreProduct("", -1, "", 200000, 900000, out total));
         }
