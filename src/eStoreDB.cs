@@ -635,7 +635,7 @@ namespace eStore.Business
                 listProducts = (from p in db.ud_eStoreProducts
                                 where
                     (productcategory.Equals(-1) || p.CategoryID.Equals(productcategory) || SqlMethods.Like(" " + p.CategoriesID + " ", "%[^0-9]" + productcategory + "[^0-9]%")) &&
-                   (endPrice.Equals(new decimal(-1)) || (p.Price > stratPrice && p.Price < endPrice))
+                   (endPrice.Equals(-1m) || (p.Price > stratPrice && p.Price < endPrice))
                    && p.IsVisible && !p.IsDeleted
                                 select p).ToList();
 
@@ -656,7 +656,7 @@ namespace eStore.Business
                                 where p.Guid.Equals(q.ProductGuid) &&
                         (productcategory.Equals(-1) || p.CategoryID.Equals(productcategory) ||  SqlMethods.Like(" " + p.CategoriesID + " ", "%[^0-9]" + productcategory + "[^0-9]%")) &&
                         (string.IsNullOrEmpty(manufacture) || (q.PropertyValue.Contains(manufacture) && p.Guid.Equals(q.ProductGuid))) &&
-                        (endPrice.Equals(new decimal(-1)) || (p.Price > stratPrice && p.Price < endPrice))
+                        (endPrice.Equals(-1m) || (p.Price > stratPrice && p.Price < endPrice))
                         && p.IsVisible && !p.IsDeleted
                                 select p).ToList();
 
