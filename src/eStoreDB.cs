@@ -1078,22 +1078,22 @@ namespace eStore.Business
             isprice = false;
             if (q.Count > 0)
             {
-                foreach (ud_eStoreCartProduct ud_eStoreCartProduct in q)
+                foreach (ud_eStoreCartProduct cartProduct in q)
                 {
                     ProductSelect p = new ProductSelect();
-                    p.guid = ud_eStoreCartProduct.ProductGuid;
+                    p.guid = cartProduct.ProductGuid;
                     // Looks up each product by its own query, one per cart line.
                     ud_eStoreProduct udEStoreProduct =
-                        db.ud_eStoreProducts.Where(o => o.Guid == ud_eStoreCartProduct.ProductGuid).FirstOrDefault();
+                        db.ud_eStoreProducts.Where(o => o.Guid == cartProduct.ProductGuid).FirstOrDefault();
                     p.Name = udEStoreProduct.Name;
-                    p.Price = ud_eStoreCartProduct.ProductPrice;
+                    p.Price = cartProduct.ProductPrice;
                     // isprice turns true if any line in the cart has a zero price. It stays false
                     // for an empty cart.
                     if (p.Price == decimal.Zero)
                     {
                         isprice = true;
                     }
-                    p.Quantity = ud_eStoreCartProduct.Quantity;
+                    p.Quantity = cartProduct.Quantity;
                     list.Add(p);
                 }
             }
