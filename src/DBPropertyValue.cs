@@ -105,10 +105,10 @@ namespace eStore.Business
 
         public bool Delete(Guid itemGuid)
         {
-            bool rowsAffected = false;
+            bool result = false;
 
             ud_eStorePropertyValue item = GetOne(itemGuid);
-            if (item == null) { return rowsAffected; }
+            if (item == null) { return result; }
             db.ud_eStorePropertyValues.DeleteOnSubmit(item);
 
             // A failed submit is swallowed, and the caller only learns of it through the false
@@ -116,33 +116,33 @@ namespace eStore.Business
             try
             {
                 db.SubmitChanges();
-                rowsAffected = true;
+                result = true;
             }
             catch { }
 
-            return rowsAffected;
+            return result;
         }
 
         public bool DeleteByProductGuid(Guid productGuid)
         {
-            bool rowsAffected = false;
+            bool result = false;
 
-            List<ud_eStorePropertyValue> item = GetAllByProductGuid(productGuid);
-            db.ud_eStorePropertyValues.DeleteAllOnSubmit(item);
+            List<ud_eStorePropertyValue> items = GetAllByProductGuid(productGuid);
+            db.ud_eStorePropertyValues.DeleteAllOnSubmit(items);
 
             try
             {
                 db.SubmitChanges();
-                rowsAffected = true;
+                result = true;
             }
             catch { }
 
-            return rowsAffected;
+            return result;
         }
 
         public bool Create(int moduleID, Guid productGuid, Guid propertyGuid, string propertyValue)
         {
-            bool rowsAffected = false;
+            bool result = false;
 
             ud_eStorePropertyValue item = new ud_eStorePropertyValue();
             // A new Guid is made here, so callers cannot choose the key.
@@ -157,27 +157,27 @@ namespace eStore.Business
             try
             {
                 db.SubmitChanges();
-                rowsAffected = true;
+                result = true;
             }
             catch { }
 
-            return rowsAffected;
+            return result;
         }
 
         public bool Create(ud_eStorePropertyValue item)
         {
-            bool rowsAffected = false;
+            bool result = false;
 
             db.ud_eStorePropertyValues.InsertOnSubmit(item);
 
             try
             {
                 db.SubmitChanges();
-                rowsAffected = true;
+                result = true;
             }
             catch { }
 
-            return rowsAffected;
+            return result;
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace eStore.Business
         /// </summary>
         public bool Update(Guid itemGuid, Guid propertyGuid, string propertyValue)
         {
-            bool rowsAffected = false;
+            bool result = false;
 
             ud_eStorePropertyValue item = GetOne(itemGuid);
 
@@ -197,12 +197,12 @@ namespace eStore.Business
                 try
                 {
                     db.SubmitChanges();
-                    rowsAffected = true;
+                    result = true;
                 }
                 catch { }
             }
 
-            return rowsAffected;
+            return result;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace eStore.Business
         /// </summary>
         public bool UpdateCountByValue(List<ud_eStorePropertyValue> listPropertyValue,string value)
         {
-            bool rowsAffected = false;
+            bool result = false;
 
             foreach (ud_eStorePropertyValue item in listPropertyValue)
             {
@@ -222,11 +222,11 @@ namespace eStore.Business
             try
             {
                 db.SubmitChanges();
-                rowsAffected = true;
+                result = true;
             }
             catch { }
 
-            return rowsAffected;
+            return result;
         }
 
         /// <summary>
@@ -235,16 +235,16 @@ namespace eStore.Business
         /// </summary>
         public bool Update()
         {
-            bool rowsAffected = false;
+            bool result = false;
 
             try
             {
                 db.SubmitChanges();
-                rowsAffected = true;
+                result = true;
             }
             catch { }
 
-            return rowsAffected;
+            return result;
         }
 
         /// <summary>
