@@ -38,9 +38,8 @@ namespace eStore.Business
         /// </summary>
         public List<ud_eStoreProperty> GetAllByCategoryID(int categoryID)
         {
-            List<ud_eStoreProperty> q = new List<ud_eStoreProperty>();
             List<int> listParentID = GetAllParentCategory(categoryID);
-            q = (from p in db.ud_eStoreProperties
+            List<ud_eStoreProperty> q = (from p in db.ud_eStoreProperties
                     where p.CategoryID == categoryID || (listParentID.Contains(p.CategoryID) && p.IsGlobalProperty)
                  orderby p.OrderNumber
                  select p).ToList();
