@@ -7,19 +7,19 @@ using mojoPortal.Business.WebHelpers;
 namespace eStore.Business
 {
     /// <summary>
-    /// Plain holder for a cart line's name, price and quantity. The lowercase guid property reads
-    /// and writes the cart Guid field.
+    /// Plain holder for a cart line's name, price and quantity. The lowercase guid property holds
+    /// the line's product Guid.
     /// </summary>
     public class ProductSelect
     {
-        private Guid _GuidCart;
+        private Guid _ProductGuid;
         private string _Name;
         private decimal _Price;
         private int _Quantity;
         public Guid guid
         {
-            get { return _GuidCart; }
-            set { _GuidCart = value; }
+            get { return _ProductGuid; }
+            set { _ProductGuid = value; }
         }
         public string Name
         {
